@@ -59,7 +59,7 @@ namespace ImgMix
 
             // The label file sits beside the image with the same name and a .txt extension,
             // overwriting any existing one.
-            StreamWriter wr = new StreamWriter(Path.GetDirectoryName(fileimg) + "\\" + name + ".txt");
+            StreamWriter wr = new StreamWriter(Path.GetDirectoryName(fileimg) + Path.DirectorySeparatorChar + name + ".txt");
             foreach (string str in BoxProp.lstBoxes[idx])
             {
                 wr.WriteLine(str);
@@ -70,7 +70,7 @@ namespace ImgMix
         public static void DeleteFileParams(string fileimg)
         {
             string name = Path.GetFileNameWithoutExtension(fileimg);
-            File.Delete(Path.GetDirectoryName(fileimg) + "\\" + name + ".txt");
+            File.Delete(Path.GetDirectoryName(fileimg) + Path.DirectorySeparatorChar + name + ".txt");
         }
 
     }
