@@ -20,10 +20,10 @@ namespace ImgMix
         {
             // Centre is the midpoint over the full size, e.g. x0=100, x1=300, width=800 gives
             // xc=0.25 and w=0.25; a zero width or height gives infinity or NaN, not an exception.
-            double xc = (double)(x1 + x0) / (double)(2 * width);
-            double yc = (double)(y1 + y0) / (double)(2 * height);
-            double w = (double)(x1 - x0) / (double)width;
-            double h = (double)(y1 - y0) / (double)height;
+            double xc = (double)(x1 + x0) / (2 * width);
+            double yc = (double)(y1 + y0) / (2 * height);
+            double w = (double)(x1 - x0) / width;
+            double h = (double)(y1 - y0) / height;
             // Formatting follows the current culture, so the decimal separator may be a comma,
             // which CreateRectangle then parses back the same way.
             return (index.ToString() + " " + xc.ToString("0.000000") + " " + yc.ToString("0.000000") + " " + w.ToString("0.000000") + " " + h.ToString("0.000000"));
