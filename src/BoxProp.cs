@@ -47,8 +47,8 @@ namespace ImgMix
             // line was made; the int casts truncate toward zero.
             int x = (int)((xc - w / 2.0) * BoxProp.Width);
             int y = (int)((yc - h / 2.0) * BoxProp.Height);
-            int width = (int)((w * BoxProp.Width));
-            int height = (int)((h * BoxProp.Height));
+            int width = (int)(w * BoxProp.Width);
+            int height = (int)(h * BoxProp.Height);
 
             return (new Rectangle(x, y, width, height));
         }
